@@ -165,10 +165,11 @@ namespace Pocket_PT
 
                         case 1:
                             // One root element holds one child per day, and each day holds the
-                            // five prayer elements in a fixed order.
+                            // five prayer elements in a fixed order. The key's colon is made an
+                            // underscore, "Date_05-03", since an XML name keeps no such prefix.
                             rootNode = doc.CreateElement("SalatTime");
                             doc.AppendChild(rootNode);
-                            dayNode = doc.CreateElement(dateKey);
+                            dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                             rootNode.AppendChild(dayNode);
                             prayerNode = doc.CreateElement("Fadjer");
                             dayNode.AppendChild(prayerNode);
@@ -234,7 +235,7 @@ namespace Pocket_PT
                             {
                                 tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
                                 dateKey = this.CheckDate(now);
-                                dayNode = doc.CreateElement(dateKey);
+                                dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
                                 prayerNode = doc.CreateElement("Fadjer");
                                 dayNode.AppendChild(prayerNode);
@@ -298,7 +299,7 @@ namespace Pocket_PT
                             {
                                 tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
                                 dateKey = this.CheckDate(time2);
-                                dayNode = doc.CreateElement(dateKey);
+                                dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
                                 prayerNode = doc.CreateElement("Fadjer");
                                 dayNode.AppendChild(prayerNode);
@@ -361,7 +362,7 @@ namespace Pocket_PT
                             {
                                 tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
                                 dateKey = this.CheckDate(time3);
-                                dayNode = doc.CreateElement(dateKey);
+                                dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
                                 prayerNode = doc.CreateElement("Fadjer");
                                 dayNode.AppendChild(prayerNode);
