@@ -111,13 +111,16 @@ namespace Pocket_PT
 
         /// <summary>
         /// Writes the times for the chosen period to SalatTime.txt or SalatTime.xml in the chosen
-        /// folder, starting from today, and replaces any existing file there. If no period or no
-        /// format is selected, no file is written.
+        /// folder, starting from today, and replaces any existing file there. If no period, no
+        /// format or no existing folder is selected, no file is written.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            // A folder must be selected first, since SelectedItem is null until then and calling
-            // ToString on it throws.
+            // SelectedItem is null until a folder is chosen, and "Other" names no folder.
+            if ((this.comboBox3.SelectedItem == null) || !Directory.Exists(this.comboBox3.SelectedItem.ToString()))
+            {
+                return;
+            }
             string txtPath = this.comboBox3.SelectedItem.ToString() + @"\SalatTime.txt";
             string xmlPath = this.comboBox3.SelectedItem.ToString() + @"\SalatTime.xml";
             string dateKey = null;

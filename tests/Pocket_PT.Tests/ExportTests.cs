@@ -15,7 +15,7 @@ namespace Pocket_PT.Tests
         const string Text = "/My Documents/SalatTime.txt";
         const string Xml = "/My Documents/SalatTime.xml";
 
-        static Form7 Export(int period, int format)
+        static Form7 Export(int period, int format, int folder = 0)
         {
             Form7 export = new Form7();
             export.Show();
@@ -23,7 +23,7 @@ namespace Pocket_PT.Tests
             File.Delete(Xml);
             Field<ComboBox>(export, "comboBox1").SelectedIndex = period;
             Field<ComboBox>(export, "comboBox2").SelectedIndex = format;
-            Field<ComboBox>(export, "comboBox3").SelectedIndex = 0;
+            Field<ComboBox>(export, "comboBox3").SelectedIndex = folder;
             Field<Button>(export, "button1").PerformClick();
             return export;
         }
@@ -89,10 +89,14 @@ namespace Pocket_PT.Tests
         }
 
         [Fact]
-        public void NoPeriodWritesNoFile()
+        public void NoPeriodNoFolderOrTheOtherFolderWritesNoFile()
         {
             Export(-1, 0);
             Assert.False(File.Exists(Text));
+            Export(1, 0, -1);
+            Assert.False(File.Exists(Text));
+            Export(1, 0, 2);
+            Assert.False(File.Exists("/Other/SalatTime.txt"));
         }
     }
 }
