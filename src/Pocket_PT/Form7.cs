@@ -4,6 +4,7 @@ namespace Pocket_PT
     using System.ComponentModel;
     using System.Data.SqlServerCe;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml;
@@ -208,7 +209,7 @@ namespace Pocket_PT
                             // Seven consecutive days, today included.
                             for (int i = 0; i < 7; i++)
                             {
-                                tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                                tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
                                 dateKey = this.CheckDate(now);
                                 try
                                 {
@@ -236,7 +237,7 @@ namespace Pocket_PT
                             doc.AppendChild(rootNode);
                             for (int j = 0; j < 7; j++)
                             {
-                                tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                                tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
                                 dateKey = this.CheckDate(now);
                                 dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
@@ -274,7 +275,7 @@ namespace Pocket_PT
                             // 0x1f is 31 days, whatever the length of the current month.
                             for (int k = 0; k < 0x1f; k++)
                             {
-                                tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                                tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time2));
                                 dateKey = this.CheckDate(time2);
                                 try
                                 {
@@ -300,7 +301,7 @@ namespace Pocket_PT
                             doc.AppendChild(rootNode);
                             for (int m = 0; m < 0x1f; m++)
                             {
-                                tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                                tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time2));
                                 dateKey = this.CheckDate(time2);
                                 dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
@@ -337,7 +338,7 @@ namespace Pocket_PT
                             // of the next year, and both days get the key "Date:05-03".
                             for (int n = 0; n < 0x16e; n++)
                             {
-                                tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                                tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time3));
                                 dateKey = this.CheckDate(time3);
                                 try
                                 {
@@ -363,7 +364,7 @@ namespace Pocket_PT
                             doc.AppendChild(rootNode);
                             for (int day = 0; day < 0x16e; day++)
                             {
-                                tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                                tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time3));
                                 dateKey = this.CheckDate(time3);
                                 dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
@@ -421,6 +422,15 @@ namespace Pocket_PT
             }
             result = "Date:" + day + "-" + month;
             return result;
+        }
+
+        /// <summary>
+        /// Whether the day falls in Ramadan, month 9 of the Umm al-Qura calendar, whose method
+        /// (3) lengthens the wait for Isha in that month.
+        /// </summary>
+        private bool InRamadan(DateTime day)
+        {
+            return this.Hid.MonthTra(new UmAlQuraCalendar().GetMonth(day), true) == "Ramadan";
         }
 
         /// <summary>
@@ -487,10 +497,8 @@ namespace Pocket_PT
                 this.Zone = Convert.ToDouble(locationReader[2].ToString());
             }
             this.SQLCE.Close();
-            // The flag is set once from today's month and passed for every exported day, including
-            // days in later months.
-            string monthName = this.Hid.MonthTra(DateTime.Now.Month, true);
-            if (monthName == "Ramadan")
+            // Today's flag, for the day export; the week, month and year work it out for each day.
+            if (this.InRamadan(DateTime.Now))
             {
                 this.Ramadan = true;
             }
