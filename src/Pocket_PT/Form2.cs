@@ -475,21 +475,24 @@ namespace Pocket_PT
 					// The file is overwritten, not appended to. A null value writes an empty line,
 					// which Setting matches to no case. The path is rooted because Windows CE has
 					// no current directory.
-					StreamWriter wc1 = new StreamWriter("\\Program Files\\PTime-Soft\\Data\\SET1.ini");//création du fichier de paramètres pour la première page de configuration
-					wc1.WriteLine(athen);
-					wc1.WriteLine(dohr);
-					wc1.WriteLine(asr);
-					wc1.WriteLine(maghrib);
-					wc1.WriteLine(ichaa);
-					wc1.WriteLine(asduhar);  
-					wc1.WriteLine(fajrhaute);
-					wc1.WriteLine(dohrhaute);
-					wc1.WriteLine(asrhaute);
-					wc1.WriteLine(maghribhaute);
-					wc1.WriteLine(ichaahaute);
-					wc1.WriteLine(azan);
-					wc1.WriteLine(hauteasduhar);
-					wc1.Close();
+					// using closes the file even when a write fails.
+					using(StreamWriter wc1 = new StreamWriter("\\Program Files\\PTime-Soft\\Data\\SET1.ini"))//création du fichier de paramètres pour la première page de configuration
+					{
+						wc1.WriteLine(athen);
+						wc1.WriteLine(dohr);
+						wc1.WriteLine(asr);
+						wc1.WriteLine(maghrib);
+						wc1.WriteLine(ichaa);
+						wc1.WriteLine(asduhar);  
+						wc1.WriteLine(fajrhaute);
+						wc1.WriteLine(dohrhaute);
+						wc1.WriteLine(asrhaute);
+						wc1.WriteLine(maghribhaute);
+						wc1.WriteLine(ichaahaute);
+						wc1.WriteLine(azan);
+						wc1.WriteLine(hauteasduhar);
+						wc1.Close();
+					}
 				}
 				catch(IOException i)
 				{
@@ -547,21 +550,24 @@ namespace Pocket_PT
 				// A missing file or folder raises an IOException subclass, so the message is shown
 				// and every value stays null. A file shorter than thirteen lines leaves the later
 				// values null too, since ReadLine returns null at the end of the stream.
-				sr1 = new StreamReader  ("\\Program Files\\PTime-Soft\\Data\\SET1.ini");
-				athen = sr1.ReadLine();
-				dohr = sr1.ReadLine();
-				asr = sr1.ReadLine();
-				maghrib = sr1.ReadLine();  
-				ichaa = sr1.ReadLine();
-				asduhar = sr1.ReadLine();
-				fajrhaute = sr1.ReadLine();
-				dohrhaute = sr1.ReadLine();
-				asrhaute = sr1.ReadLine();
-				maghribhaute = sr1.ReadLine();
-				ichaahaute = sr1.ReadLine();
-				azan = sr1.ReadLine();
-				hauteasduhar = sr1.ReadLine();
-				sr1.Close();
+				// using closes the file even when a read fails.
+				using(sr1 = new StreamReader  ("\\Program Files\\PTime-Soft\\Data\\SET1.ini"))
+				{
+					athen = sr1.ReadLine();
+					dohr = sr1.ReadLine();
+					asr = sr1.ReadLine();
+					maghrib = sr1.ReadLine();  
+					ichaa = sr1.ReadLine();
+					asduhar = sr1.ReadLine();
+					fajrhaute = sr1.ReadLine();
+					dohrhaute = sr1.ReadLine();
+					asrhaute = sr1.ReadLine();
+					maghribhaute = sr1.ReadLine();
+					ichaahaute = sr1.ReadLine();
+					azan = sr1.ReadLine();
+					hauteasduhar = sr1.ReadLine();
+					sr1.Close();
+				}
 		
 			}
 			catch(IOException i)

@@ -125,9 +125,12 @@ namespace Pocket_PT
 			string method = null;
 			try
 			{
-				StreamReader sr1 = new StreamReader("\\Program Files\\PTime-Soft\\Data\\Method.ini");
-				method = sr1.ReadLine();
-				sr1.Close();
+				// using closes the file even when a read fails.
+				using(StreamReader sr1 = new StreamReader("\\Program Files\\PTime-Soft\\Data\\Method.ini"))
+				{
+					method = sr1.ReadLine();
+					sr1.Close();
+				}
 			}
 			catch(IOException i)
 			{
@@ -151,9 +154,12 @@ namespace Pocket_PT
 			if(comboBox1.SelectedIndex >= 0) method = comboBox1.SelectedIndex.ToString();
 			try
 			{
-				StreamWriter wc1 = new StreamWriter("\\Program Files\\PTime-Soft\\Data\\Method.ini");//création du fichier de la méthode de calcul
-				wc1.WriteLine(method);
-				wc1.Close();
+				// using closes the file even when a write fails.
+				using(StreamWriter wc1 = new StreamWriter("\\Program Files\\PTime-Soft\\Data\\Method.ini"))//création du fichier de la méthode de calcul
+				{
+					wc1.WriteLine(method);
+					wc1.Close();
+				}
 			}
 			catch(IOException i)
 			{

@@ -148,17 +148,20 @@ namespace Pocket_PT
                             // also shown to the user.
                             try
                             {
-                                writer = new StreamWriter(txtPath);
-                                // Each line is the date key and then five times, separated by
-                                // single spaces and ended by the writer's NewLine, for example
-                                // "Date:05-03 " followed by the five times.
-                                writer.Write(dateKey + " ");
-                                writer.Write(this.form1.DateIntoStr(tarawih[0], false) + " ");
-                                writer.Write(this.form1.DateIntoStr(tarawih[2], false) + " ");
-                                writer.Write(this.form1.DateIntoStr(tarawih[3], false) + " ");
-                                writer.Write(this.form1.DateIntoStr(tarawih[4], false) + " ");
-                                writer.Write(this.form1.DateIntoStr(tarawih[5], false) + writer.NewLine);
-                                writer.Close();
+                                // using closes the file even when a write fails.
+                                using (writer = new StreamWriter(txtPath))
+                                {
+                                    // Each line is the date key and then five times, separated by
+                                    // single spaces and ended by the writer's NewLine, for example
+                                    // "Date:05-03 " followed by the five times.
+                                    writer.Write(dateKey + " ");
+                                    writer.Write(this.form1.DateIntoStr(tarawih[0], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(tarawih[2], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(tarawih[3], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(tarawih[4], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(tarawih[5], false) + writer.NewLine);
+                                    writer.Close();
+                                }
                             }
                             catch (IOException exception1)
                             {
@@ -448,28 +451,31 @@ namespace Pocket_PT
         /// </summary>
         private void LoadData()
         {
-            StreamReader methodReader = new StreamReader(@"Program Files\PTime-Soft\Data\Method.ini");
-            string line = methodReader.ReadLine();
-            // Only the lines "0" to "4" change Method, and any other line leaves it at 0.
-            switch (line)
+            // using closes the file even when the read fails.
+            using (StreamReader methodReader = new StreamReader(@"Program Files\PTime-Soft\Data\Method.ini"))
             {
-                case "0":
-                    this.Method = 0;
-                    break;
-                case "1":
-                    this.Method = 1;
-                    break;
-                case "2":
-                    this.Method = 2;
-                    break;
-                case "3":
-                    this.Method = 3;
-                    break;
-                case "4":
-                    this.Method = 4;
-                    break;
+                string line = methodReader.ReadLine();
+                // Only the lines "0" to "4" change Method, and any other line leaves it at 0.
+                switch (line)
+                {
+                    case "0":
+                        this.Method = 0;
+                        break;
+                    case "1":
+                        this.Method = 1;
+                        break;
+                    case "2":
+                        this.Method = 2;
+                        break;
+                    case "3":
+                        this.Method = 3;
+                        break;
+                    case "4":
+                        this.Method = 4;
+                        break;
+                }
+                methodReader.Close();
             }
-            methodReader.Close();
             // The connection is opened here and closed only after both queries, so an exception in
             // between leaves it open.
             this.SQLCE.Open();
