@@ -132,14 +132,14 @@ namespace Pocket_PT
             XmlNode prayerNode = null;
             // Replaced by each Awkatsalat call; only indexes 0, 2, 3, 4 and 5 are written, and
             // index 1 never is.
-            DateTime[] tarawih = new DateTime[6];
+            DateTime[] times = new DateTime[6];
             // The index follows the order in which the four period items are added in
             // InitializeComponent.
             switch (this.comboBox1.SelectedIndex)
             {
                 case 0:
-                    dateKey = this.CheckDate(DateTime.Now);
-                    tarawih = this.form1.Awkatsalat(DateTime.Now, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
+                    dateKey = this.DateKey(DateTime.Now);
+                    times = this.form1.Awkatsalat(DateTime.Now, this.Method, this.Long, this.Lat, this.Zone, this.Ramadan);
                     // 0 is the text file and 1 is the XML file, as listed in comboBox2.
                     switch (this.comboBox2.SelectedIndex)
                     {
@@ -155,17 +155,16 @@ namespace Pocket_PT
                                     // single spaces and ended by the writer's NewLine, for example
                                     // "Date:05-03 " followed by the five times.
                                     writer.Write(dateKey + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[0], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[2], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[3], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[4], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[5], false) + writer.NewLine);
+                                    writer.Write(this.form1.DateIntoStr(times[0], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[2], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[3], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[4], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[5], false) + writer.NewLine);
                                     writer.Close();
                                 }
                             }
-                            catch (IOException exception1)
+                            catch (IOException exception)
                             {
-                                IOException exception = exception1;
                                 MessageBox.Show(exception.Message);
                             }
                             return;
@@ -180,19 +179,19 @@ namespace Pocket_PT
                             rootNode.AppendChild(dayNode);
                             prayerNode = doc.CreateElement("Fadjer");
                             dayNode.AppendChild(prayerNode);
-                            prayerNode.InnerText = this.form1.DateIntoStr(tarawih[0], false);
+                            prayerNode.InnerText = this.form1.DateIntoStr(times[0], false);
                             prayerNode = doc.CreateElement("Doher");
                             dayNode.AppendChild(prayerNode);
-                            prayerNode.InnerText = this.form1.DateIntoStr(tarawih[2], false);
+                            prayerNode.InnerText = this.form1.DateIntoStr(times[2], false);
                             prayerNode = doc.CreateElement("Aser");
                             dayNode.AppendChild(prayerNode);
-                            prayerNode.InnerText = this.form1.DateIntoStr(tarawih[3], false);
+                            prayerNode.InnerText = this.form1.DateIntoStr(times[3], false);
                             prayerNode = doc.CreateElement("Megreb");
                             dayNode.AppendChild(prayerNode);
-                            prayerNode.InnerText = this.form1.DateIntoStr(tarawih[4], false);
+                            prayerNode.InnerText = this.form1.DateIntoStr(times[4], false);
                             prayerNode = doc.CreateElement("Isha");
                             dayNode.AppendChild(prayerNode);
-                            prayerNode.InnerText = this.form1.DateIntoStr(tarawih[5], false);
+                            prayerNode.InnerText = this.form1.DateIntoStr(times[5], false);
                             // Save replaces any existing file at this path.
                             doc.Save(xmlPath);
                             return;
@@ -212,20 +211,19 @@ namespace Pocket_PT
                             // Seven consecutive days, today included.
                             for (int i = 0; i < 7; i++)
                             {
-                                tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
-                                dateKey = this.CheckDate(now);
+                                times = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
+                                dateKey = this.DateKey(now);
                                 try
                                 {
                                     writer.Write(dateKey + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[0], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[2], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[3], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[4], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[5], false) + writer.NewLine);
+                                    writer.Write(this.form1.DateIntoStr(times[0], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[2], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[3], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[4], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[5], false) + writer.NewLine);
                                 }
-                                catch (IOException exception2)
+                                catch (IOException exception)
                                 {
-                                    IOException exception = exception2;
                                     MessageBox.Show(exception.Message);
                                 }
                                 // Moves one calendar day forward, and AddDays handles the change
@@ -240,25 +238,25 @@ namespace Pocket_PT
                             doc.AppendChild(rootNode);
                             for (int j = 0; j < 7; j++)
                             {
-                                tarawih = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
-                                dateKey = this.CheckDate(now);
+                                times = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
+                                dateKey = this.DateKey(now);
                                 dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
                                 prayerNode = doc.CreateElement("Fadjer");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[0], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[0], false);
                                 prayerNode = doc.CreateElement("Doher");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[2], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[2], false);
                                 prayerNode = doc.CreateElement("Aser");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[3], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[3], false);
                                 prayerNode = doc.CreateElement("Megreb");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[4], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[4], false);
                                 prayerNode = doc.CreateElement("Isha");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[5], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[5], false);
                                 now = now.AddDays(1.0);
                             }
                             // Saved only after every day has been added, so the file holds the
@@ -270,7 +268,7 @@ namespace Pocket_PT
                 }
                 case 2:
                 {
-                    DateTime time2 = DateTime.Now;
+                    DateTime now = DateTime.Now;
                     switch (this.comboBox2.SelectedIndex)
                     {
                         case 0:
@@ -278,23 +276,22 @@ namespace Pocket_PT
                             // 0x1f is 31 days, whatever the length of the current month.
                             for (int k = 0; k < 0x1f; k++)
                             {
-                                tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time2));
-                                dateKey = this.CheckDate(time2);
+                                times = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
+                                dateKey = this.DateKey(now);
                                 try
                                 {
                                     writer.Write(dateKey + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[0], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[2], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[3], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[4], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[5], false) + writer.NewLine);
+                                    writer.Write(this.form1.DateIntoStr(times[0], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[2], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[3], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[4], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[5], false) + writer.NewLine);
                                 }
-                                catch (IOException exception3)
+                                catch (IOException exception)
                                 {
-                                    IOException exception = exception3;
                                     MessageBox.Show(exception.Message);
                                 }
-                                time2 = time2.AddDays(1.0);
+                                now = now.AddDays(1.0);
                             }
                             writer.Close();
                             return;
@@ -304,26 +301,26 @@ namespace Pocket_PT
                             doc.AppendChild(rootNode);
                             for (int m = 0; m < 0x1f; m++)
                             {
-                                tarawih = this.form1.Awkatsalat(time2, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time2));
-                                dateKey = this.CheckDate(time2);
+                                times = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
+                                dateKey = this.DateKey(now);
                                 dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
                                 prayerNode = doc.CreateElement("Fadjer");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[0], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[0], false);
                                 prayerNode = doc.CreateElement("Doher");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[2], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[2], false);
                                 prayerNode = doc.CreateElement("Aser");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[3], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[3], false);
                                 prayerNode = doc.CreateElement("Megreb");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[4], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[4], false);
                                 prayerNode = doc.CreateElement("Isha");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[5], false);
-                                time2 = time2.AddDays(1.0);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[5], false);
+                                now = now.AddDays(1.0);
                             }
                             doc.Save(xmlPath);
                             return;
@@ -332,7 +329,7 @@ namespace Pocket_PT
                 }
                 case 3:
                 {
-                    DateTime time3 = DateTime.Now;
+                    DateTime now = DateTime.Now;
                     switch (this.comboBox2.SelectedIndex)
                     {
                         case 0:
@@ -341,23 +338,22 @@ namespace Pocket_PT
                             // of the next year, and both days get the key "Date:05-03".
                             for (int n = 0; n < 0x16e; n++)
                             {
-                                tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time3));
-                                dateKey = this.CheckDate(time3);
+                                times = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
+                                dateKey = this.DateKey(now);
                                 try
                                 {
                                     writer.Write(dateKey + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[0], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[2], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[3], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[4], false) + " ");
-                                    writer.Write(this.form1.DateIntoStr(tarawih[5], false) + writer.NewLine);
+                                    writer.Write(this.form1.DateIntoStr(times[0], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[2], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[3], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[4], false) + " ");
+                                    writer.Write(this.form1.DateIntoStr(times[5], false) + writer.NewLine);
                                 }
-                                catch (IOException exception4)
+                                catch (IOException exception)
                                 {
-                                    IOException exception = exception4;
                                     MessageBox.Show(exception.Message);
                                 }
-                                time3 = time3.AddDays(1.0);
+                                now = now.AddDays(1.0);
                             }
                             writer.Close();
                             return;
@@ -367,26 +363,26 @@ namespace Pocket_PT
                             doc.AppendChild(rootNode);
                             for (int day = 0; day < 0x16e; day++)
                             {
-                                tarawih = this.form1.Awkatsalat(time3, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(time3));
-                                dateKey = this.CheckDate(time3);
+                                times = this.form1.Awkatsalat(now, this.Method, this.Long, this.Lat, this.Zone, this.InRamadan(now));
+                                dateKey = this.DateKey(now);
                                 dayNode = doc.CreateElement(dateKey.Replace(':', '_'));
                                 rootNode.AppendChild(dayNode);
                                 prayerNode = doc.CreateElement("Fadjer");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[0], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[0], false);
                                 prayerNode = doc.CreateElement("Doher");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[2], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[2], false);
                                 prayerNode = doc.CreateElement("Aser");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[3], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[3], false);
                                 prayerNode = doc.CreateElement("Megreb");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[4], false);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[4], false);
                                 prayerNode = doc.CreateElement("Isha");
                                 dayNode.AppendChild(prayerNode);
-                                prayerNode.InnerText = this.form1.DateIntoStr(tarawih[5], false);
-                                time3 = time3.AddDays(1.0);
+                                prayerNode.InnerText = this.form1.DateIntoStr(times[5], false);
+                                now = now.AddDays(1.0);
                             }
                             doc.Save(xmlPath);
                             return;
@@ -401,30 +397,28 @@ namespace Pocket_PT
         /// month. For 5 March the result is "Date:05-03". There is no year, so dates one year apart
         /// get the same key.
         /// </summary>
-        private string CheckDate(DateTime Days)
+        private string DateKey(DateTime date)
         {
-            string result = null;
             string day = null;
             string month = null;
             // Single-digit values get a leading zero so every key has the same width.
-            if (Days.Day < 10)
+            if (date.Day < 10)
             {
-                day = "0" + Days.Day.ToString();
+                day = "0" + date.Day.ToString();
             }
             else
             {
-                day = Days.Day.ToString();
+                day = date.Day.ToString();
             }
-            if (Days.Month < 10)
+            if (date.Month < 10)
             {
-                month = "0" + Days.Month.ToString();
+                month = "0" + date.Month.ToString();
             }
             else
             {
-                month = Days.Month.ToString();
+                month = date.Month.ToString();
             }
-            result = "Date:" + day + "-" + month;
-            return result;
+            return "Date:" + day + "-" + month;
         }
 
         /// <summary>
