@@ -360,17 +360,17 @@ namespace Pocket_PT
 		private void pictureBox4_Click(object sender, System.EventArgs e)
 		{
 			string athen = null;
+			string fajr = null;
 			string dohr = null;
 			string asr = null;
 			string maghrib = null;
-			string ichaa = null;
 			string fajrhaute = null;
 			string dohrhaute = null;
 			string asrhaute = null;
 			string maghribhaute = null;
 			string ichaahaute = null;
-			string asduhar = null;
-			string hauteasduhar = null;
+			string ichaa = null;
+			string hauteazan = null;
 			string azan = null;
 			
 
@@ -385,38 +385,38 @@ namespace Pocket_PT
 				// minutes. The stored text is the index, not the minutes, so "3" means 15 Min.
 				switch(comboBox1.SelectedIndex)
 				{
+					case 1: fajr = "1";break;
+					case 2: fajr = "2";break;
+					case 3: fajr = "3";break;
+					case 4: fajr = "4";break;
+				}
+				switch(comboBox2.SelectedIndex)
+				{
 					case 1: dohr = "1";break;
 					case 2: dohr = "2";break;
 					case 3: dohr = "3";break;
 					case 4: dohr = "4";break;
 				}
-				switch(comboBox2.SelectedIndex)
+				switch(comboBox3.SelectedIndex)
 				{
 					case 1: asr = "1";break;
 					case 2: asr = "2";break;
 					case 3: asr = "3";break;
 					case 4: asr = "4";break;
 				}
-				switch(comboBox3.SelectedIndex)
+				switch(comboBox4.SelectedIndex)
 				{
 					case 1: maghrib = "1";break;
 					case 2: maghrib = "2";break;
 					case 3: maghrib = "3";break;
 					case 4: maghrib = "4";break;
 				}
-				switch(comboBox4.SelectedIndex)
+				switch(comboBox5.SelectedIndex)
 				{
 					case 1: ichaa = "1";break;
 					case 2: ichaa = "2";break;
 					case 3: ichaa = "3";break;
 					case 4: ichaa = "4";break;
-				}
-				switch(comboBox5.SelectedIndex)
-				{
-					case 1: asduhar = "1";break;
-					case 2: asduhar = "2";break;
-					case 3: asduhar = "3";break;
-					case 4: asduhar = "4";break;
 				}
 				// The two sound boxes have no heading, so index 0 is a real choice stored as "0".
 				// virification leaves these two boxes out.
@@ -463,10 +463,10 @@ namespace Pocket_PT
 				}
 				switch(comboBox12.SelectedIndex)
 				{
-					case 0: hauteasduhar = "0";break;
-					case 1: hauteasduhar = "1";break;
-					case 2: hauteasduhar = "2";break;
-					case 3: hauteasduhar = "3";break;
+					case 0: hauteazan = "0";break;
+					case 1: hauteazan = "1";break;
+					case 2: hauteazan = "2";break;
+					case 3: hauteazan = "3";break;
 				}
 				try
 				{
@@ -479,18 +479,18 @@ namespace Pocket_PT
 					using(StreamWriter wc1 = new StreamWriter("\\Program Files\\PTime-Soft\\Data\\SET1.ini"))//création du fichier de paramètres pour la première page de configuration
 					{
 						wc1.WriteLine(athen);
+						wc1.WriteLine(fajr);
 						wc1.WriteLine(dohr);
 						wc1.WriteLine(asr);
 						wc1.WriteLine(maghrib);
-						wc1.WriteLine(ichaa);
-						wc1.WriteLine(asduhar);  
+						wc1.WriteLine(ichaa);  
 						wc1.WriteLine(fajrhaute);
 						wc1.WriteLine(dohrhaute);
 						wc1.WriteLine(asrhaute);
 						wc1.WriteLine(maghribhaute);
 						wc1.WriteLine(ichaahaute);
 						wc1.WriteLine(azan);
-						wc1.WriteLine(hauteasduhar);
+						wc1.WriteLine(hauteazan);
 						wc1.Close();
 					}
 				}
@@ -532,17 +532,17 @@ namespace Pocket_PT
 		private void Setting()//pour lire le fichier de paramètres pour la première page
 		{
 			string athen = null;
+			string fajr = null;
 			string dohr = null;
 			string asr = null;
 			string maghrib = null;
-			string ichaa = null;
 			string fajrhaute = null;
 			string dohrhaute = null;
 			string asrhaute = null;
 			string maghribhaute = null;
 			string ichaahaute = null;
-			string asduhar = null;
-			string hauteasduhar = null;
+			string ichaa = null;
+			string hauteazan = null;
 			string azan = null;
 			StreamReader sr1;
 			try
@@ -554,18 +554,18 @@ namespace Pocket_PT
 				using(sr1 = new StreamReader  ("\\Program Files\\PTime-Soft\\Data\\SET1.ini"))
 				{
 					athen = sr1.ReadLine();
+					fajr = sr1.ReadLine();
 					dohr = sr1.ReadLine();
-					asr = sr1.ReadLine();
-					maghrib = sr1.ReadLine();  
+					asr = sr1.ReadLine();  
+					maghrib = sr1.ReadLine();
 					ichaa = sr1.ReadLine();
-					asduhar = sr1.ReadLine();
 					fajrhaute = sr1.ReadLine();
 					dohrhaute = sr1.ReadLine();
 					asrhaute = sr1.ReadLine();
 					maghribhaute = sr1.ReadLine();
 					ichaahaute = sr1.ReadLine();
 					azan = sr1.ReadLine();
-					hauteasduhar = sr1.ReadLine();
+					hauteazan = sr1.ReadLine();
 					sr1.Close();
 				}
 		
@@ -583,35 +583,35 @@ namespace Pocket_PT
 				case "takbir": radioButton2.Checked = true;break;
 				case "no-takbir": radioButton3.Checked = true;break;
 			}
-			switch(dohr)
+			switch(fajr)
 			{
 				case "1": comboBox1.SelectedIndex = 1;break;
 				case "2": comboBox1.SelectedIndex = 2;break;
 				case "3": comboBox1.SelectedIndex = 3;break;
 				case "4": comboBox1.SelectedIndex = 4;break;
 			}
-			switch(asr)
+			switch(dohr)
 			{
 				case "1": comboBox2.SelectedIndex = 1;break;
 				case "2": comboBox2.SelectedIndex = 2;break;
 				case "3": comboBox2.SelectedIndex = 3;break;
 				case "4": comboBox2.SelectedIndex = 4;break;
 			}
-			switch(maghrib)
+			switch(asr)
 			{
 				case "1": comboBox3.SelectedIndex = 1;break;
 				case "2": comboBox3.SelectedIndex = 2;break;
 				case "3": comboBox3.SelectedIndex = 3;break;
 				case "4": comboBox3.SelectedIndex = 4;break;
 			}
-			switch(ichaa)
+			switch(maghrib)
 			{	
 				case "1": comboBox4.SelectedIndex = 1;break;
 				case "2": comboBox4.SelectedIndex = 2;break;
 				case "3": comboBox4.SelectedIndex = 3;break;
 				case "4": comboBox4.SelectedIndex = 4;break;
 			}
-			switch(asduhar)
+			switch(ichaa)
 			{
 				case "1": comboBox5.SelectedIndex = 1;break;
 				case "2": comboBox5.SelectedIndex = 2;break;
@@ -659,7 +659,7 @@ namespace Pocket_PT
 				case "1": comboBox6.SelectedIndex = 1;break;
 				case "2": comboBox6.SelectedIndex = 2;break;
 			}
-			switch(hauteasduhar)
+			switch(hauteazan)
 			{
 				case "0": comboBox12.SelectedIndex = 0;break;
 				case "1": comboBox12.SelectedIndex = 1;break;
